@@ -21,7 +21,7 @@ public class SaveMgr : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        if (Time.time - lastSaveTime > 30)
+        if (Game.eventMgr.GetTimeStamp() - lastSaveTime > 30)
         {
             SaveGame();
         }

@@ -1,0 +1,4 @@
+public class PanelMgr
+{
+    public ListPanel listPanel = new ListPanel();
+}
