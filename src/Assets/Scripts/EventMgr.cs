@@ -5,7 +5,7 @@ public class EventMgr
     public List<int> pointers = new List<int>();
     public bool isRestart = false;
 
-    public void ReStartSeting()
+    public void RestartSetting()
     {
         Game.info = new Info();
         pointers = new List<int>();

@@ -2,8 +2,8 @@ using UnityEngine;
 
 public class ListPanel
 {
-    public void Reflash()
+    public void Refresh()
     {
-        Debug.Log("ListPanel.Reflash " + string.Join(",", Game.eventMgr.pointers));
+        Debug.Log("ListPanel.Refresh " + string.Join(",", Game.eventMgr.pointers));
     }
 }

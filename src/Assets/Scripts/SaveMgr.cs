@@ -47,7 +47,7 @@ public class SaveMgr : MonoBehaviour {
         LoadContent();
         if (Game.eventMgr.isRestart)
         {
-            Game.eventMgr.ReStartSeting();
+            Game.eventMgr.RestartSetting();
             return; 
         }
         if (content.pointerList.Count <= 0)
@@ -57,7 +57,7 @@ public class SaveMgr : MonoBehaviour {
         Game.info = content.info;
         Game.eventMgr.pointers = content.pointerList;
         
-        Game.panelMgr.listPanel.Reflash();
+        Game.panelMgr.listPanel.Refresh();
     }
 
 
